@@ -133,7 +133,7 @@ public class Level7_Unlocker : MonoBehaviour
 				audio.Play();
 				crash.dead = false;
 				zaman.isFinished = false;
-				// timeScale is set back to 1 on every exit path except leaving for the store.
+				// timeScale is set back to 1 on every button, the store's included.
 				Time.timeScale = 1;
 			}
 		}

@@ -68,7 +68,7 @@ public class Level8_Unlocker : MonoBehaviour
 				lvl8_1yildiz = true;
 			}
 			if (lvl8_3yildiz==x) {
-				// On a 720-px-high screen, the buttons sit at y 464.5 and are about 102.9 px tall.
+				// On a 720-px-high screen, the buttons sit at y 464.5 and are 102 px tall.
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)), string.Empty)) {
 					Application.LoadLevel("levelMenu");
 					audio.clip = ButtonClcik;
