@@ -47,11 +47,10 @@ public class Level17_Unlocker : MonoBehaviour {
 	
 	public virtual void OnGUI()
 	{
-		var  isTrue = true;
 		// Whole seconds left, truncated toward zero. For example, 120 - 37.6 = 82.4 gives 82.
 		ZamanYildiz = (int)(zamanBasla - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
-		if ((zaman.isFinished == isTrue))
+		if (zaman.isFinished)
 		{
 			// The bands are tested in order, and a later match overrides an earlier one wherever
 			// the inspector ranges overlap. The flags are not cleared per frame. If no band
@@ -79,7 +78,7 @@ public class Level17_Unlocker : MonoBehaviour {
 			}
 			// The width is about 8.3% of the screen: 1280 - 1280/1.09 ≈ 105.7. Screen.height / 7
 			// is integer division, so 720 gives 102.
-			if (((lvl17_3yildiz == isTrue) && GUI.Button(new Rect((Screen.width / 1.83f), (Screen.height / 1.55f), (Screen.width - (Screen.width / 1.09f)), (Screen.height / 7)), string.Empty)))
+			if (lvl17_3yildiz && GUI.Button(new Rect((Screen.width / 1.83f), (Screen.height / 1.55f), (Screen.width - (Screen.width / 1.09f)), (Screen.height / 7)), string.Empty))
 			{
 				// The scene change happens at the end of the frame, so the saves below still run.
 				Application.LoadLevel("levelMenu");
@@ -96,7 +95,7 @@ public class Level17_Unlocker : MonoBehaviour {
 				// starting frozen.
 				Time.timeScale = 1;
 			}
-			if (((lvl17_2yildiz == isTrue) && GUI.Button(new Rect((Screen.width / 1.83f), (Screen.height / 1.55f), (Screen.width - (Screen.width / 1.09f)), (Screen.height / 7)), string.Empty)))
+			if (lvl17_2yildiz && GUI.Button(new Rect((Screen.width / 1.83f), (Screen.height / 1.55f), (Screen.width - (Screen.width / 1.09f)), (Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;
@@ -108,7 +107,7 @@ public class Level17_Unlocker : MonoBehaviour {
 				PlayerPrefs.SetInt("lvl17score", zaman.SonToplam);
 				Time.timeScale = 1;
 			}
-			if (((lvl17_1yildiz == isTrue) && GUI.Button(new Rect((Screen.width / 1.83f), (Screen.height / 1.55f), (Screen.width - (Screen.width / 1.09f)), (Screen.height / 7)), string.Empty)))
+			if (lvl17_1yildiz && GUI.Button(new Rect((Screen.width / 1.83f), (Screen.height / 1.55f), (Screen.width - (Screen.width / 1.09f)), (Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				audio.clip = ButtonClcik;

@@ -61,13 +61,12 @@ public class Level18_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// Remaining seconds from 120, truncated. For example, 30.2 s elapsed gives 89.8, stored as
 		// 89. It is recomputed every GUI event, so the star choice can shift while the screen is
 		// shown.
 		this.ZamanYildiz = (int)(Level18_Unlocker.zamanBasla - Time.timeSinceLevelLoad);
 		GUI.skin = this.skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
 			// The checks run in order. When ranges overlap, the last one that matches wins. When
 			// none match, the flags stay as they were, and no continue button appears.
@@ -92,7 +91,7 @@ public class Level18_Unlocker : MonoBehaviour
 			// All three continue buttons use the same rect, and only the one for the current star
 			// flag is drawn. The x position is width/1.83, and the width is about 8.3% of the
 			// screen.
-			if (this.lvl18_3yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl18_3yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
@@ -106,7 +105,7 @@ public class Level18_Unlocker : MonoBehaviour
 				// Game speed is reset before the scene change takes effect.
 				Time.timeScale = 1f;
 			}
-			if (this.lvl18_2yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl18_2yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
@@ -118,7 +117,7 @@ public class Level18_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl18score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl18_1yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl18_1yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;

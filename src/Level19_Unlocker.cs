@@ -60,12 +60,11 @@ public class Level19_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// For example, 100.9 s elapsed gives 19.1 remaining, truncated to 19. A negative result
 		// truncates toward zero, so -0.5 becomes 0.
 		this.ZamanYildiz = (int)(Level19_Unlocker.zamanBasla - Time.timeSinceLevelLoad);
 		GUI.skin = this.skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
 			// Order matters. A later matching range replaces an earlier star choice. If no range
 			// matches, the last chosen flags are kept.
@@ -89,7 +88,7 @@ public class Level19_Unlocker : MonoBehaviour
 			}
 			// The rect is shared by all three continue buttons. Button height uses integer
 			// division: on a 1080-pixel-tall screen it is 1080/7 = 154.
-			if (this.lvl19_3yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl19_3yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
@@ -104,7 +103,7 @@ public class Level19_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl19score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl19_2yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl19_2yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
@@ -116,7 +115,7 @@ public class Level19_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl19score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl19_1yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl19_1yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;

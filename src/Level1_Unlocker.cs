@@ -61,13 +61,12 @@ public class Level1_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// Remaining seconds, truncated toward zero. For example, 45.7 s after load gives 120 -
 		// 45.7 = 74.3, stored as 74. This keeps counting after the level ends, so the rating can
 		// change while the screen stays open.
 		this.ZamanYildiz = (int)(Level1_Unlocker.zamanBasla - Time.timeSinceLevelLoad);
 		GUI.skin = this.skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
 			// The three range checks run in order, and a later match overrides an earlier one. If
 			// no range matches, the flags keep their previous values, which are all false after
@@ -93,7 +92,7 @@ public class Level1_Unlocker : MonoBehaviour
 			// The three continue buttons share one rect, and at most one star flag is true, so
 			// only one is drawn. On a 1280x720 screen the rect is x ≈ 699, y ≈ 465, width ≈ 106,
 			// height 720/7 = 102 (integer division).
-			if (this.lvl1_3yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl1_3yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
@@ -109,7 +108,7 @@ public class Level1_Unlocker : MonoBehaviour
 				// the level ended.
 				Time.timeScale = 1f;
 			}
-			if (this.lvl1_2yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl1_2yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
@@ -121,7 +120,7 @@ public class Level1_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl1score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl1_1yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl1_1yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;

@@ -61,12 +61,11 @@ public class Level20_Unlocker : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// Remaining seconds from 120, truncated. For example, 61.4 s elapsed gives 58.6, stored as
 		// 58.
 		this.ZamanYildiz = (int)(Level20_Unlocker.zamanBasla - Time.timeSinceLevelLoad);
 		GUI.skin = this.skinnext;
-		if (zaman.isFinished == flag)
+		if (zaman.isFinished)
 		{
 			// Ranges are tested in order, and the last match sets the flags. With no match, the
 			// earlier flag values remain and the continue button is not drawn.
@@ -90,7 +89,7 @@ public class Level20_Unlocker : MonoBehaviour
 			}
 			// All continue buttons share this rect. On 1920x1080 it is x ≈ 1049, y ≈ 697, width ≈
 			// 159, height 154.
-			if (this.lvl20_3yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl20_3yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				// Continuing from this level goes to "Final". The other buttons behave as on the
 				// other levels.
@@ -106,7 +105,7 @@ public class Level20_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl20score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl20_2yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl20_2yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("Final");
 				base.audio.clip = this.ButtonClcik;
@@ -118,7 +117,7 @@ public class Level20_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl20score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl20_1yildiz == flag && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl20_1yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
 			{
 				Application.LoadLevel("Final");
 				base.audio.clip = this.ButtonClcik;

@@ -39,14 +39,13 @@ public class Level4_Unlocker : MonoBehaviour
     }
     void OnGUI()
     {
-        bool True = true;
         // Seconds left, cut to a whole number. For example 120 - 37.8 = 82.2 gives 82. The value
         // goes negative once the level has run past 120 seconds.
         ZamanYildiz = (int)(zamanBasla - Time.timeSinceLevelLoad);
         GUI.skin=skinnext;
             // The flags are set only while this is true. When it is false, no buttons are drawn at
             // all.
-            if(zaman.isFinished == True)
+            if(zaman.isFinished)
             {
                 //3 YILDIZ
                 if(ZamanYildiz >= birinci)
@@ -74,7 +73,7 @@ public class Level4_Unlocker : MonoBehaviour
                 {
 
                 }
-			if(lvl4_3yildiz == True)
+			if(lvl4_3yildiz)
 			{
 	// MENU BUTON
 	if(GUI.Button(new Rect(Screen.width/1.83f , Screen.height/1.55f , Screen.width-Screen.width/1.09f , Screen.height/7), "")) 
@@ -96,7 +95,7 @@ public class Level4_Unlocker : MonoBehaviour
 		Time.timeScale=1;
     }
 	}
-            if(lvl4_2yildiz == True)
+            if(lvl4_2yildiz)
 			{
 	// MENU BUTON
 	if(GUI.Button(new Rect(Screen.width/1.83f , Screen.height/1.55f , Screen.width-Screen.width/1.09f , Screen.height/7), "")) 
@@ -112,7 +111,7 @@ public class Level4_Unlocker : MonoBehaviour
 		Time.timeScale=1;
     }
 	}
-             if(lvl4_1yildiz == True)
+             if(lvl4_1yildiz)
 			{
 	// MENU BUTON
     	if(GUI.Button(new Rect(Screen.width/1.83f , Screen.height/1.55f , Screen.width-Screen.width/1.09f , Screen.height/7), "")) 

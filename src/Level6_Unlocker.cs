@@ -42,11 +42,10 @@ public class Level6_Unlocker : MonoBehaviour
 	}
 	
 	public virtual void  OnGUI (){
-		var  x= true;
 		// Seconds left, truncated toward zero: 120 - 37.6 gives 82.
 		ZamanYildiz = (int)(zamanBasla - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
-		if (zaman.isFinished==x){
+		if (zaman.isFinished){
 			// The three checks run in order, and a later match overrides an earlier one, so
 			// overlapping ranges resolve to fewer stars.
 			if (!(ZamanYildiz<birinci)) {
@@ -67,7 +66,7 @@ public class Level6_Unlocker : MonoBehaviour
 				lvl6_2yildiz = false;
 				lvl6_1yildiz = true;
 			}
-			if (lvl6_3yildiz==x) {
+			if (lvl6_3yildiz) {
 				// Button width is width - width/1.09, about 8.3% of the screen: 105.7 px on a 1280
 				// screen, with x at 699.5.
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)), string.Empty)) {
@@ -84,7 +83,7 @@ public class Level6_Unlocker : MonoBehaviour
 					Time.timeScale = 1;
 				}
 			}
-			if (lvl6_2yildiz==x) {
+			if (lvl6_2yildiz) {
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)), string.Empty)) {
 					Application.LoadLevel("levelMenu");
 					audio.clip = ButtonClcik;
@@ -97,7 +96,7 @@ public class Level6_Unlocker : MonoBehaviour
 					Time.timeScale = 1;
 				}
 			}
-			if (lvl6_1yildiz == x) {
+			if (lvl6_1yildiz) {
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)),string.Empty))	{
 					Application.LoadLevel("levelMenu");
 					audio.clip = ButtonClcik;

@@ -41,11 +41,10 @@ public class Level7_Unlocker : MonoBehaviour
 	}
 	
 	public virtual void  OnGUI (){
-		var  x= true;
 		// Whole seconds remaining; the int cast truncates, so 0.9 seconds left reads as 0.
 		ZamanYildiz = (int)(zamanBasla - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
-		if (zaman.isFinished==x){
+		if (zaman.isFinished){
 			// The later checks take precedence because each one overwrites all three flags.
 			if (!(ZamanYildiz<birinci)) {
 				lvl7_3yildiz = true;
@@ -65,7 +64,7 @@ public class Level7_Unlocker : MonoBehaviour
 				lvl7_2yildiz = false;
 				lvl7_1yildiz = true;
 			}
-			if (lvl7_3yildiz==x) {
+			if (lvl7_3yildiz) {
 				// All three save buttons share one rect, so only the active rating's button is
 				// visible.
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)), string.Empty)) {
@@ -82,7 +81,7 @@ public class Level7_Unlocker : MonoBehaviour
 					Time.timeScale = 1;
 				}
 			}
-			if (lvl7_2yildiz==x) {
+			if (lvl7_2yildiz) {
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)), string.Empty)) {
 					Application.LoadLevel("levelMenu");
 					audio.clip = ButtonClcik;
@@ -95,7 +94,7 @@ public class Level7_Unlocker : MonoBehaviour
 					Time.timeScale = 1;
 				}
 			}
-			if (lvl7_1yildiz == x) {
+			if (lvl7_1yildiz) {
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)),string.Empty))	{
 					Application.LoadLevel("levelMenu");
 					audio.clip = ButtonClcik;

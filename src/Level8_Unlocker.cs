@@ -41,12 +41,11 @@ public class Level8_Unlocker : MonoBehaviour
 	}
 	
 	public virtual void  OnGUI (){
-		var  x= true;
 		// ZamanYildiz is 120 minus seconds since the scene loaded, truncated. 45.3 elapsed gives
 		// 74.
 		ZamanYildiz = (int)(zamanBasla - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
-		if (zaman.isFinished==x){
+		if (zaman.isFinished){
 			// Three stars when at least birinci seconds remain. The next two checks can still
 			// override this.
 			if (!(ZamanYildiz<birinci)) {
@@ -67,7 +66,7 @@ public class Level8_Unlocker : MonoBehaviour
 				lvl8_2yildiz = false;
 				lvl8_1yildiz = true;
 			}
-			if (lvl8_3yildiz==x) {
+			if (lvl8_3yildiz) {
 				// On a 720-px-high screen, the buttons sit at y 464.5 and are 102 px tall.
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)), string.Empty)) {
 					Application.LoadLevel("levelMenu");
@@ -84,7 +83,7 @@ public class Level8_Unlocker : MonoBehaviour
 					Time.timeScale = 1;
 				}
 			}
-			if (lvl8_2yildiz==x) {
+			if (lvl8_2yildiz) {
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)), string.Empty)) {
 					Application.LoadLevel("levelMenu");
 					audio.clip = ButtonClcik;
@@ -97,7 +96,7 @@ public class Level8_Unlocker : MonoBehaviour
 					Time.timeScale = 1;
 				}
 			}
-			if (lvl8_1yildiz == x) {
+			if (lvl8_1yildiz) {
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)),string.Empty))	{
 					Application.LoadLevel("levelMenu");
 					audio.clip = ButtonClcik;

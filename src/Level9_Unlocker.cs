@@ -41,12 +41,11 @@ public class Level9_Unlocker : MonoBehaviour
 	}
 	
 	public virtual void  OnGUI (){
-		var  x= true;
 		// This is recomputed every OnGUI call, so the rating tracks time while the finished screen
 		// stays open.
 		ZamanYildiz = (int)(zamanBasla - Time.timeSinceLevelLoad);
 		GUI.skin = skinnext;
-		if (zaman.isFinished==x){
+		if (zaman.isFinished){
 			// Precedence runs one star over two over three, because the checks overwrite in order.
 			if (!(ZamanYildiz<birinci)) {
 				lvl9_3yildiz = true;
@@ -65,7 +64,7 @@ public class Level9_Unlocker : MonoBehaviour
 				lvl9_2yildiz = false;
 				lvl9_1yildiz = true;
 			}
-			if (lvl9_3yildiz==x) {
+			if (lvl9_3yildiz) {
 				// The three rating buttons draw at the same spot and differ only in which key they
 				// save.
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)), string.Empty)) {
@@ -81,7 +80,7 @@ public class Level9_Unlocker : MonoBehaviour
 					Time.timeScale = 1;
 				}
 			}
-			if (lvl9_2yildiz==x) {
+			if (lvl9_2yildiz) {
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)), string.Empty)) {
 					Application.LoadLevel("levelMenu");
 					audio.clip = ButtonClcik;
@@ -94,7 +93,7 @@ public class Level9_Unlocker : MonoBehaviour
 					Time.timeScale = 1;
 				}
 			}
-			if (lvl9_1yildiz == x) {
+			if (lvl9_1yildiz) {
 				if(GUI.Button(new Rect((Screen.width/1.83f), (Screen.height/1.55f), (Screen.width-Screen.width/1.09f), (Screen.height/7)),string.Empty))	{
 					Application.LoadLevel("levelMenu");
 					audio.clip = ButtonClcik;
