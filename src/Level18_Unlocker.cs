@@ -70,19 +70,19 @@ public class Level18_Unlocker : MonoBehaviour
 		{
 			// The checks run in order. When ranges overlap, the last one that matches wins. When
 			// none match, the flags stay as they were, and no continue button appears.
-			if (!((float)this.ZamanYildiz < this.birinci))
+			if (!(this.ZamanYildiz < this.birinci))
 			{
 				this.lvl18_3yildiz = true;
 				this.lvl18_2yildiz = false;
 				this.lvl18_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ikinci) && !((float)this.ZamanYildiz < this.ikincison))
+			if (!(this.ZamanYildiz > this.ikinci) && !(this.ZamanYildiz < this.ikincison))
 			{
 				this.lvl18_3yildiz = false;
 				this.lvl18_2yildiz = true;
 				this.lvl18_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ucuncu) && !((float)this.ZamanYildiz < this.ucuncuson))
+			if (!(this.ZamanYildiz > this.ucuncu) && !(this.ZamanYildiz < this.ucuncuson))
 			{
 				this.lvl18_3yildiz = false;
 				this.lvl18_2yildiz = false;
@@ -91,12 +91,12 @@ public class Level18_Unlocker : MonoBehaviour
 			// All three continue buttons use the same rect, and only the one for the current star
 			// flag is drawn. The x position is width/1.83, and the width is about 8.3% of the
 			// screen.
-			if (this.lvl18_3yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl18_3yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				// The saved value is the level number itself, not a flag of 1.
 				PlayerPrefs.SetInt("SavedLevel18", 18);
 				PlayerPrefs.SetInt("lvl18_uc", 3);
@@ -105,24 +105,24 @@ public class Level18_Unlocker : MonoBehaviour
 				// Game speed is reset before the scene change takes effect.
 				Time.timeScale = 1f;
 			}
-			if (this.lvl18_2yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl18_2yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				PlayerPrefs.SetInt("SavedLevel18", 18);
 				PlayerPrefs.SetInt("lvl18_iki", 2);
 				zaman.isFinished = false;
 				PlayerPrefs.SetInt("lvl18score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl18_1yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl18_1yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				PlayerPrefs.SetInt("SavedLevel18", 18);
 				PlayerPrefs.SetInt("lvl18_bir", 1);
 				zaman.isFinished = false;
@@ -130,9 +130,9 @@ public class Level18_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.TekrarIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.05f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.05f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
-				global::crash.dead = false;
+				crash.dead = false;
 				// Reloading by the loaded index restarts this level and runs Start again, which
 				// clears the star flags.
 				Application.LoadLevel(Application.loadedLevel);
@@ -142,7 +142,7 @@ public class Level18_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.MoreGameIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.32f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.32f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.OpenURL("https://play.google.com/store/apps/developer?id=Sample+Studio");
 				base.audio.clip = this.ButtonClcik;
@@ -150,12 +150,12 @@ public class Level18_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.MenuIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.68f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.68f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("menupu3");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				zaman.isFinished = false;
 				Time.timeScale = 1f;
 			}

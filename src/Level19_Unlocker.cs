@@ -68,19 +68,19 @@ public class Level19_Unlocker : MonoBehaviour
 		{
 			// Order matters. A later matching range replaces an earlier star choice. If no range
 			// matches, the last chosen flags are kept.
-			if (!((float)this.ZamanYildiz < this.birinci))
+			if (!(this.ZamanYildiz < this.birinci))
 			{
 				this.lvl19_3yildiz = true;
 				this.lvl19_2yildiz = false;
 				this.lvl19_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ikinci) && !((float)this.ZamanYildiz < this.ikincison))
+			if (!(this.ZamanYildiz > this.ikinci) && !(this.ZamanYildiz < this.ikincison))
 			{
 				this.lvl19_3yildiz = false;
 				this.lvl19_2yildiz = true;
 				this.lvl19_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ucuncu) && !((float)this.ZamanYildiz < this.ucuncuson))
+			if (!(this.ZamanYildiz > this.ucuncu) && !(this.ZamanYildiz < this.ucuncuson))
 			{
 				this.lvl19_3yildiz = false;
 				this.lvl19_2yildiz = false;
@@ -88,12 +88,12 @@ public class Level19_Unlocker : MonoBehaviour
 			}
 			// The rect is shared by all three continue buttons. Button height uses integer
 			// division: on a 1080-pixel-tall screen it is 1080/7 = 154.
-			if (this.lvl19_3yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl19_3yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				// Stores 19 as the saved-level value. The star key written depends on which flag
 				// is set.
 				PlayerPrefs.SetInt("SavedLevel19", 19);
@@ -103,24 +103,24 @@ public class Level19_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl19score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl19_2yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl19_2yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				PlayerPrefs.SetInt("SavedLevel19", 19);
 				PlayerPrefs.SetInt("lvl19_iki", 2);
 				zaman.isFinished = false;
 				PlayerPrefs.SetInt("lvl19score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl19_1yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl19_1yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				PlayerPrefs.SetInt("SavedLevel19", 19);
 				PlayerPrefs.SetInt("lvl19_bir", 1);
 				zaman.isFinished = false;
@@ -128,9 +128,9 @@ public class Level19_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.TekrarIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.05f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.05f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
-				global::crash.dead = false;
+				crash.dead = false;
 				// Retry keeps the player on this scene. It also clears crash.dead and isFinished
 				// so the restarted level does not show this screen at once.
 				Application.LoadLevel(Application.loadedLevel);
@@ -140,7 +140,7 @@ public class Level19_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.MoreGameIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.32f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.32f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.OpenURL("https://play.google.com/store/apps/developer?id=Sample+Studio");
 				base.audio.clip = this.ButtonClcik;
@@ -148,12 +148,12 @@ public class Level19_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.MenuIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.68f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.68f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("menupu3");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				zaman.isFinished = false;
 				Time.timeScale = 1f;
 			}

@@ -71,19 +71,19 @@ public class Level1_Unlocker : MonoBehaviour
 			// The three range checks run in order, and a later match overrides an earlier one. If
 			// no range matches, the flags keep their previous values, which are all false after
 			// Start, and no continue button is drawn.
-			if (!((float)this.ZamanYildiz < this.birinci))
+			if (!(this.ZamanYildiz < this.birinci))
 			{
 				this.lvl1_3yildiz = true;
 				this.lvl1_2yildiz = false;
 				this.lvl1_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ikinci) && !((float)this.ZamanYildiz < this.ikincison))
+			if (!(this.ZamanYildiz > this.ikinci) && !(this.ZamanYildiz < this.ikincison))
 			{
 				this.lvl1_3yildiz = false;
 				this.lvl1_2yildiz = true;
 				this.lvl1_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ucuncu) && !((float)this.ZamanYildiz < this.ucuncuson))
+			if (!(this.ZamanYildiz > this.ucuncu) && !(this.ZamanYildiz < this.ucuncuson))
 			{
 				this.lvl1_3yildiz = false;
 				this.lvl1_2yildiz = false;
@@ -92,12 +92,12 @@ public class Level1_Unlocker : MonoBehaviour
 			// The three continue buttons share one rect, and at most one star flag is true, so
 			// only one is drawn. On a 1280x720 screen the rect is x ≈ 699, y ≈ 465, width ≈ 106,
 			// height 720/7 = 102 (integer division).
-			if (this.lvl1_3yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl1_3yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				// Only the key for the star count earned is written here. Keys for the other
 				// counts keep whatever they held before.
 				PlayerPrefs.SetInt("SavedLevel1", 1);
@@ -108,24 +108,24 @@ public class Level1_Unlocker : MonoBehaviour
 				// the level ended.
 				Time.timeScale = 1f;
 			}
-			if (this.lvl1_2yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl1_2yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				PlayerPrefs.SetInt("SavedLevel1", 1);
 				PlayerPrefs.SetInt("lvl1_iki", 2);
 				zaman.isFinished = false;
 				PlayerPrefs.SetInt("lvl1score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl1_1yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl1_1yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("levelMenu");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				PlayerPrefs.SetInt("SavedLevel1", 1);
 				PlayerPrefs.SetInt("lvl1_bir", 1);
 				zaman.isFinished = false;
@@ -133,9 +133,9 @@ public class Level1_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.TekrarIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.05f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.05f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
-				global::crash.dead = false;
+				crash.dead = false;
 				// Reloads the current scene by index, so a retry restarts the timer through
 				// timeSinceLevelLoad and Start.
 				Application.LoadLevel(Application.loadedLevel);
@@ -145,7 +145,7 @@ public class Level1_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.MoreGameIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.32f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.32f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.OpenURL("https://play.google.com/store/apps/developer?id=Sample+Studio");
 				base.audio.clip = this.ButtonClcik;
@@ -153,12 +153,12 @@ public class Level1_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.MenuIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.68f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.68f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("menupu3");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				zaman.isFinished = false;
 				Time.timeScale = 1f;
 			}

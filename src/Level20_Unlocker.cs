@@ -69,19 +69,19 @@ public class Level20_Unlocker : MonoBehaviour
 		{
 			// Ranges are tested in order, and the last match sets the flags. With no match, the
 			// earlier flag values remain and the continue button is not drawn.
-			if (!((float)this.ZamanYildiz < this.birinci))
+			if (!(this.ZamanYildiz < this.birinci))
 			{
 				this.lvl20_3yildiz = true;
 				this.lvl20_2yildiz = false;
 				this.lvl20_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ikinci) && !((float)this.ZamanYildiz < this.ikincison))
+			if (!(this.ZamanYildiz > this.ikinci) && !(this.ZamanYildiz < this.ikincison))
 			{
 				this.lvl20_3yildiz = false;
 				this.lvl20_2yildiz = true;
 				this.lvl20_1yildiz = false;
 			}
-			if (!((float)this.ZamanYildiz > this.ucuncu) && !((float)this.ZamanYildiz < this.ucuncuson))
+			if (!(this.ZamanYildiz > this.ucuncu) && !(this.ZamanYildiz < this.ucuncuson))
 			{
 				this.lvl20_3yildiz = false;
 				this.lvl20_2yildiz = false;
@@ -89,14 +89,14 @@ public class Level20_Unlocker : MonoBehaviour
 			}
 			// All continue buttons share this rect. On 1920x1080 it is x ≈ 1049, y ≈ 697, width ≈
 			// 159, height 154.
-			if (this.lvl20_3yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl20_3yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				// Continuing from this level goes to "Final". The other buttons behave as on the
 				// other levels.
 				Application.LoadLevel("Final");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				// Stores 20 as the saved-level value.
 				PlayerPrefs.SetInt("SavedLevel20", 20);
 				PlayerPrefs.SetInt("lvl20_uc", 3);
@@ -105,24 +105,24 @@ public class Level20_Unlocker : MonoBehaviour
 				PlayerPrefs.SetInt("lvl20score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl20_2yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl20_2yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("Final");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				PlayerPrefs.SetInt("SavedLevel20", 20);
 				PlayerPrefs.SetInt("lvl20_iki", 2);
 				zaman.isFinished = false;
 				PlayerPrefs.SetInt("lvl20score", zaman.SonToplam);
 				Time.timeScale = 1f;
 			}
-			if (this.lvl20_1yildiz && GUI.Button(new Rect((float)Screen.width / 1.83f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (this.lvl20_1yildiz && GUI.Button(new Rect(Screen.width / 1.83f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("Final");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				PlayerPrefs.SetInt("SavedLevel20", 20);
 				PlayerPrefs.SetInt("lvl20_bir", 1);
 				zaman.isFinished = false;
@@ -130,9 +130,9 @@ public class Level20_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.TekrarIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.05f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.05f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
-				global::crash.dead = false;
+				crash.dead = false;
 				// Retry reloads the current scene index.
 				Application.LoadLevel(Application.loadedLevel);
 				base.audio.clip = this.ButtonClcik;
@@ -141,7 +141,7 @@ public class Level20_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.MoreGameIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.32f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.32f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				// Opening the store page leaves this screen active, since isFinished is not
 				// cleared here.
@@ -151,12 +151,12 @@ public class Level20_Unlocker : MonoBehaviour
 				Time.timeScale = 1f;
 			}
 			GUI.skin = this.MenuIcon;
-			if (GUI.Button(new Rect((float)Screen.width / 2.68f, (float)Screen.height / 1.55f, (float)Screen.width - (float)Screen.width / 1.09f, (float)(Screen.height / 7)), string.Empty))
+			if (GUI.Button(new Rect(Screen.width / 2.68f, Screen.height / 1.55f, Screen.width - Screen.width / 1.09f, Screen.height / 7), string.Empty))
 			{
 				Application.LoadLevel("menupu3");
 				base.audio.clip = this.ButtonClcik;
 				base.audio.Play();
-				global::crash.dead = false;
+				crash.dead = false;
 				zaman.isFinished = false;
 				Time.timeScale = 1f;
 			}
